@@ -224,7 +224,7 @@ namespace VixenModules.Effect.Liquid
         {
             // The cast to double comes before the division so it is not integer division, which
             // would yield only 0 or 1.
-            return (double)Module1.rand() / 32767.0;
+            return (double)NativeMethods.rand() / 32767.0;
         }
 
         /// <summary>

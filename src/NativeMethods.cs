@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-internal class Module1
+internal class NativeMethods
 {
     /// <summary>
     /// Binds the C runtime's rand, so values come from the process-wide generator in msvcrt and
