@@ -222,9 +222,7 @@ namespace VixenModules.Effect.Liquid
         /// </summary>
         private double rand01()
         {
-            // The cast to double comes before the division so it is not integer division, which
-            // would yield only 0 or 1.
-            return (double)NativeMethods.rand() / 32767.0;
+            return NativeMethods.rand() / 32767.0;
         }
 
         /// <summary>
