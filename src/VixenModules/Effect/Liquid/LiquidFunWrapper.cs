@@ -147,7 +147,6 @@ namespace VixenModules.Effect.Liquid
         }
 
         public EmitterWrapper()
-            : base()
         {
         }
     }
